@@ -244,7 +244,7 @@ public class Class_taobao
             catch { }
         }
         
-        public void drasalia_移动宝贝描述图片到导出文件(ref string body, string newpathname)
+        public void yitong_移动宝贝描述图片到导出文件(ref string body, string newpathname)
         {
             string[] imgs = QQWinFarm.HttpHelper.getmatch(body, "<img ", ">");
             for (int i = 0; i < imgs.Length; i++)

@@ -36,7 +36,7 @@ public class 软件注册 : Form
     {
       IniFile.IniWritevalue("设置", "zcm", this.textBox_zcm.Text, jqm_zc.apppath + "\\setup.ini");
       MessageBox.Show("需要重新启动程序验证注册码是否正确，请点击确定重新启动程序");
-      jqm_zc.killAllProcess();
+      sowftreg_软件注册.killAllProcess();
     }
   }
 

@@ -44,6 +44,8 @@ namespace 淘宝店铺宝贝复制助理
             // TopLevel must be false before Parent is set, because adding a top-level form to a
             // control throws an ArgumentException.
             frm_runlog.Parent = splitContainer运行记录.Panel1;
+            // Mono would centre a form that is not top-level on the screen, outside the panel.
+            frm_runlog.StartPosition = FormStartPosition.Manual;
             frm_runlog.Show();
 
             frm_dianpucopy.TopLevel = false;
