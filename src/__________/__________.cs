@@ -167,12 +167,12 @@ namespace 淘宝店铺宝贝复制助理
 
             this.dataGridView1.Rows.Clear();
 
-            this.button导出商品.Enabled = false;
             if (textBox_商品地址.Text == "")
             {
                 MessageBox.Show("请先添加一条宝贝地址", "提示");
                 return;
             }
+            this.button导出商品.Enabled = false;
             string[] 所有商品网址 = this.textBox_商品地址.Lines;
             //先遍历一次
             string str_商品网址="";
@@ -244,10 +244,10 @@ namespace 淘宝店铺宝贝复制助理
                 }
 
                 // Takes the save path without its extension, searching for '.' only after the last
-                // backslash so dots in folder names are ignored. For example, "D:\a.b\goods.csv"
+                // path separator so dots in folder names are ignored. For example, "D:\a.b\goods.csv"
                 // gives "D:\a.b\goods". The image and description files are moved relative to this
                 // base.
-                int iii = saveFileDialog.FileName.LastIndexOf("\\");
+                int iii = saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                 int index = saveFileDialog.FileName.IndexOf(".", iii);
                 string navi = saveFileDialog.FileName.Substring(0, index);
                 Stream myStream;
@@ -255,6 +255,8 @@ namespace 淘宝店铺宝贝复制助理
                 myStream = saveFileDialog.OpenFile();
 
                 string 文件夹 = navi;
+                // The 宝贝描述 and 宝贝图片 columns copy their pictures here before 新图片 comes.
+                Directory.CreateDirectory(navi);
 
                 // Encoding.Unicode writes UTF-16 little-endian with a byte-order mark.
                 StreamWriter sw = new StreamWriter(myStream, System.Text.Encoding.Unicode);
