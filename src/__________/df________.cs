@@ -106,7 +106,7 @@ namespace 淘宝店铺宝贝复制助理
                     "a class=\"cat-name fst-cat-name",
                     "a>"
                     );
-                add_店铺分类(shopname, "", sy_url);
+                add_店铺分类(shopname, "所有宝贝", sy_url);
                 for (int i = 0; i < fl.Length; i++)
                 {
                     string flname = QQWinFarm.HttpHelper.getmatchstr(fl[i], ">", "</");
@@ -275,7 +275,7 @@ namespace 淘宝店铺宝贝复制助理
             }
             else
             {
-                old_pn = "&pageNum" + old_pn;
+                old_pn = "&pageNum=" + old_pn;
                 url = url.Replace(old_pn, new_pn);
             }
 
