@@ -24,12 +24,12 @@ static class Site
     {
         if (served == site) return;
         if (server != null) server.Kill();
+        else AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
         TcpListener free = new TcpListener(IPAddress.Loopback, 0);
         free.Start();
         int port = ((IPEndPoint)free.LocalEndpoint).Port;
         free.Stop();
         server = Process.Start(new ProcessStartInfo("python3", "\"" + stubs + "/webserver.py\" \"" + site + "\" " + port) { UseShellExecute = false, RedirectStandardError = true });
-        AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
         for (int i = 0; ; i++)
         {
             try { new TcpClient("127.0.0.1", port).Close(); break; }
