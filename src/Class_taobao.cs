@@ -416,11 +416,13 @@ public class Class_taobao
                         str_销售属性别名 = this.get_销售属性别名(str_颜色分类代码, html);
 
                         r = r + str_颜色分类代码;
+                        break;
 
                     }
                     else if (pname.IndexOf("套餐") >= 0) //套餐素代码
                     {
                         r = r + this.get_套餐代码(html);  //套餐素代码
+                        break;
                     }
                     else
                     {

@@ -16,6 +16,11 @@ public partial class 程序运行操作记录 : Form
     public void add_lb_发送过程(String str)
     {
         Control.CheckForIllegalCrossThreadCalls = false;           
+        if (listBox_日志.InvokeRequired)
+        {
+            listBox_日志.Invoke(new Action<String>(add_lb_发送过程), str);
+            return;
+        }
         try
         {
 
