@@ -62,17 +62,18 @@ public class ItemTests
 
             page = "<ul class=\"attributes-list\">"
                 + "<li title=\"&nbsp;乙牌\">品牌:&nbsp;乙牌</li>"
-                + "<li title=\"&nbsp;白色\">颜色分类:&nbsp;白色</li>"
-                + "<li title=\"&nbsp;官方标配\">套餐类型:&nbsp;官方标配</li>"
+                + "<li title=\"&nbsp;白色&nbsp;蓝色\">颜色分类:&nbsp;白色&nbsp;蓝色</li>"
+                + "<li title=\"&nbsp;官方标配&nbsp;加购\">套餐类型:&nbsp;官方标配&nbsp;加购</li>"
                 + "<li title=\"&nbsp;卖家代充\">充值方式:&nbsp;卖家代充</li>"
                 + "<li title=\"&nbsp;四季\">适用季节:&nbsp;四季</li>"
                 + "<li title=\"&nbsp;A-1\">货号:&nbsp;A-1</li></ul>"
-                + "<ul data-property=\"颜色分类\"><li data-value=\"1627207:28320\" title=\"白色\"></li></ul>"
-                + "<ul data-property=\"套餐\"><li data-value=\"5919063:6536025\" title=\"官方标配\"></li></ul>";
-            Assert.Equal("20000:3271290;1627207:28320;5919063:6536025;20435:27530;20021:2147483647;", taobao.get_宝贝属性代码(page, "50010686", ref ids, ref names, ref aliases));
+                + "<ul data-property=\"颜色分类\"><li data-value=\"1627207:28320\" title=\"白色\"></li><li data-value=\"1627207:28338\" title=\"蓝色\"></li></ul>"
+                + "<ul data-property=\"套餐\"><li data-value=\"5919063:6536025\" title=\"官方标配\"></li><li data-value=\"5919063:6536026\" title=\"加购\"></li></ul>";
+            // Two listed colours and two 套餐 values: each code once.
+            Assert.Equal("20000:3271290;1627207:28320;1627207:28338;5919063:6536025;5919063:6536026;20435:27530;20021:2147483647;", taobao.get_宝贝属性代码(page, "50010686", ref ids, ref names, ref aliases));
             Assert.Equal(",20021", ids);
             Assert.Equal(",四季", names);
-            Assert.Equal("1627207:28320:白色;", aliases);
+            Assert.Equal("1627207:28320:白色;1627207:28338:蓝色;", aliases);
         });
     }
 
