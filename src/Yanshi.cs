@@ -40,20 +40,31 @@ public class Yanshi
     [DllImport("user32", EntryPoint = "DispatchMessageA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
     public static extern int DispatchMessage(ref Msg lpMsg);
 
+    [DllImport("user32", EntryPoint = "PeekMessageA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
+    public static extern bool PeekMessage(ref Msg lpMsg, int hWnd, int wMsgFilterMin, int wMsgFilterMax, int wRemoveMsg);
+
     public static void MyDoEvents(float t)
     {
         double num = 0;
         Msg lpMsg = new Msg();
-        num = System.DateTime.Now.TimeOfDay.TotalSeconds;
-        while (GetMessage(ref lpMsg, 0, 0, 0))
+        // Seconds counted in UTC ticks, so midnight does not wrap them.
+        num = TimeSpan.FromTicks(System.DateTime.UtcNow.Ticks).TotalSeconds;
+        // PeekMessage (1 = PM_REMOVE) does not wait for a message, so the time is checked on every pass.
+        while (num + t > TimeSpan.FromTicks(System.DateTime.UtcNow.Ticks).TotalSeconds)
         {
+            if (!PeekMessage(ref lpMsg, 0, 0, 0, 1))
+            {
+                System.Threading.Thread.Sleep(1);
+                continue;
+            }
+            // WM_QUIT ends the wait, as GetMessage ended it.
+            if (lpMsg.message == 0x12)
+                return;
             if (!TranslateAccelerator(lpMsg.hWnd, 0, ref lpMsg))
             {
                 TranslateMessage(ref lpMsg);
                 DispatchMessage(ref lpMsg);
             }
-            if (num + t <= System.DateTime.Now.TimeOfDay.TotalSeconds)
-                return;
         }
     }
 

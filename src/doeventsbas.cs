@@ -11,17 +11,23 @@ public static  class doeventsbas
     public static void MyDoEvents(float t)         //强制延时t秒
     {
         double currenttime = 0;
-        currenttime  = DateTime.Now.TimeOfDay.TotalSeconds;
+        currenttime  = TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds;
 
         Msg msg = new Msg();
-        while (GetMessage(ref msg, 0, 0, 0))
+        // PeekMessage (1 = PM_REMOVE) does not wait for a message, so the time is checked on every pass.
+        while ((currenttime + t) > TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds)
         {
+            if (PeekMessage(ref msg, 0, 0, 0, 1) == false)
+            {
+                Thread.Sleep(1);
+                continue;
+            }
+            if (msg.message == 0x12) break;   // WM_QUIT ends the wait, as GetMessage ended it
             if (TranslateAccelerator(msg.hWnd, 0, ref msg) == false)
             {
                 TranslateMessage(ref msg);
                 DispatchMessage(ref msg);
             }
-            if ((currenttime + t) <= DateTime.Now.TimeOfDay.TotalSeconds ) break;
         }
     }
 
@@ -29,8 +35,8 @@ public static  class doeventsbas
     {
         ysexit = false;
         double firsttime = 0;
-        firsttime = DateTime.Now.TimeOfDay.TotalSeconds;
-        while ((DateTime.Now.TimeOfDay.TotalSeconds - firsttime) < (tm / 1000.0))
+        firsttime = TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds;
+        while ((TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds - firsttime) < (tm / 1000.0))
         {
             MyDoEvents(0.01f);
             if (ysexit == true)
@@ -44,8 +50,8 @@ public static  class doeventsbas
     {
         ysexit = false;
         double firsttime = 0;
-        firsttime = DateTime.Now.TimeOfDay.TotalSeconds;
-        while ((DateTime.Now.TimeOfDay.TotalSeconds - firsttime) < (tm / 1000.0))
+        firsttime = TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds;
+        while ((TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds - firsttime) < (tm / 1000.0))
         {
             Application.DoEvents();
             System.Threading.Thread.Sleep(10);
@@ -75,5 +81,7 @@ public static  class doeventsbas
     public static extern bool TranslateMessage(ref Msg lpMsg);
     [DllImport("user32.dll", EntryPoint = "DispatchMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
     public static extern int DispatchMessage(ref Msg lpMsg);
+    [DllImport("user32.dll", EntryPoint = "PeekMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+    public static extern bool PeekMessage(ref Msg lpMsg, int hWnd, int wMsgFilterMin, int wMsgFilterMax, int wRemoveMsg);
 
 }
