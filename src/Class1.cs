@@ -11,7 +11,7 @@ public class Save_excel
 public class datasql
 {
     /// <summary>
-    /// Errors are swallowed, and the caller then gets an empty table.
+    /// Errors go on to the caller.
     /// </summary>
     public static DataTable ExecuteDataTable(string query)
     {
@@ -23,6 +23,8 @@ public class datasql
         }
         catch (Exception e)
         {
+            db.Dispose();
+            throw;
         }
         db.Dispose();
         db = null;
@@ -117,6 +119,7 @@ public class datasql
         }
         catch (Exception err)
         {
+            db.Dispose();
             throw err;
         }
         db.Dispose();
@@ -144,8 +147,7 @@ public class datasql
                 else
                 {
                     string query = "select * from banben where banbenhao='" + sql_str(banben) + "'";
-                    // A failing query comes back as an empty table, so it also leads to the backup
-                    // copy.
+                    // A failing query goes on to the catch below, which also makes the backup copy.
                     DataTable dt = datasql.ExecuteDataTable(query);
                     dt.Dispose();
                     if (dt.Rows.Count == 0)

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.IO;
@@ -51,7 +52,7 @@ public class StartTests
             Assert.Equal(1, top.Rows.Count);
             Assert.Equal("20000", top.Rows[0]["pid"].ToString());
 
-            Assert.Equal(0, datasql.ExecuteDataTable("select * from no_such_table").Rows.Count);
+            Assert.ThrowsAny<Exception>(() => datasql.ExecuteDataTable("select * from no_such_table"));
         });
     }
 }

@@ -51,8 +51,9 @@ namespace 淘宝店铺宝贝复制助理
             frm_dianpucopy.TopLevel = false;
             frm_dianpucopy.Parent = splitContainer按店铺复制.Panel1;
             frm_dianpucopy.Show();
-            frm_dianpucopy.get_已添加店铺();
+            // The stores are read from config.mdb, so it must be written first.
             shifangdata();
+            frm_dianpucopy.get_已添加店铺();
 
 
 
