@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using 淘宝店铺宝贝复制助理;
@@ -42,6 +44,37 @@ public class ItemTests
             Assert.True(File.Exists(picture));
             Assert.Equal("纯棉长袖衬衫 两色可选", cell(1, "宝贝名称"));
             Assert.Equal("89.00:20::1627207:28320;5919063:6536025;86.00:15::1627207:28338;5919063:6536025;", cell(1, "销售属性组合"));
+        });
+    }
+
+    [Fact]
+    public void Export_thread_fills_the_grid_and_the_log_on_their_own_thread()
+    {
+        UI.Run(() =>
+        {
+            Site.Serve(Site.stubs + "/site");
+            form.dataGridView1.Rows.Clear();
+            淘宝店铺宝贝复制助理.淘宝店铺宝贝复制助理.all要导出的商品地址 = "http://item.taobao.com/item.htm?id=10001|";
+            ListBox log = 淘宝店铺宝贝复制助理.淘宝店铺宝贝复制助理.frm_runlog.listBox_日志;
+            ConcurrentBag<Thread> threads = new ConcurrentBag<Thread>();
+            DataGridViewRowsAddedEventHandler added = (s, e) => threads.Add(Thread.CurrentThread);
+            EventHandler logged = (s, e) => threads.Add(Thread.CurrentThread);
+            form.dataGridView1.RowsAdded += added;
+            log.SelectedIndexChanged += logged;
+            // 导出宝贝's thread, while the window's thread pumps messages as button导出商品_Click does.
+            Thread work = new Thread(() => UI.Call(form, "get_all淘宝商品"));
+            work.SetApartmentState(ApartmentState.STA);
+            work.Start();
+            while (work.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            form.dataGridView1.RowsAdded -= added;
+            log.SelectedIndexChanged -= logged;
+            Assert.Equal("夏季纯棉短袖T恤", form.dataGridView1.Rows[0].Cells["宝贝名称"].Value);
+            Assert.NotEmpty(threads);
+            Assert.All(threads, t => Assert.Same(Thread.CurrentThread, t));
         });
     }
 

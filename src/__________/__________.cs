@@ -400,6 +400,12 @@ namespace 淘宝店铺宝贝复制助理
 
         private void get_单个淘宝商品(string html)
         {
+            // The export thread comes here too: the grid is filled on its own thread.
+            if (dataGridView1.InvokeRequired)
+            {
+                dataGridView1.Invoke(new Action<string>(get_单个淘宝商品), html);
+                return;
+            }
             #region 获取商品信息
 
 
