@@ -257,7 +257,7 @@ public class Class_taobao
                     filename = "\\" + Path.GetFileName(filename);
                     string newimgurl = newpathname + filename.ToLower();
 
-                    body = body.Replace(imgurl, "\"file:///" + newimgurl + "\"");
+                    body = body.Replace(imgurl, "file:///" + newimgurl);
                     File.Copy(imgurl, newimgurl);
                 }
                 catch
@@ -360,7 +360,10 @@ public class Class_taobao
                 wc_客户端对象.DownloadFile(imgurl, rimgurl);
             }
             catch
-            { }
+            {
+                // A picture that could not be fetched keeps its web address.
+                rimgurl = imgurl;
+            }
 
 
             return rimgurl;

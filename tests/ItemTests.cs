@@ -146,9 +146,22 @@ public class ItemTests
             Directory.CreateDirectory(folder);
             string body = "<p><img src=\"" + picture + "\" /></p>";
             new Class_taobao().yitong_移动宝贝描述图片到导出文件(ref body, folder);
-            Assert.Equal("<p><img src=\"\"file:///" + folder + "\\desc-test.jpg\"\" /></p>", body);
+            Assert.Equal("<p><img src=\"file:///" + folder + "\\desc-test.jpg\" /></p>", body);
             Assert.True(File.Exists(folder + "/desc-test.jpg"));
             Directory.Delete(folder, true);
+        });
+    }
+
+    [Fact]
+    public void Description_pictures_that_cannot_be_fetched_keep_their_address()
+    {
+        UI.Run(() =>
+        {
+            Site.Serve(Site.stubs + "/site");
+            string html = "<img src=\"http://img01.taobaocdn.com/imgextra/i1/none.jpg\" /><img src=\"http://img01.taobaocdn.com/imgextra/i1/d10001\" />";
+            string description = html;
+            new Class_taobao().get_宝贝描术图片_到本地路径(ref description);
+            Assert.Equal(html, description);
         });
     }
 
