@@ -2,8 +2,8 @@
 """Stand-in for the web servers the program talks to (the shop's pages and APIs, the vendor's
 site), which are not reachable here. The program uses it as its HTTP proxy (http_proxy) and it
 answers GET http://HOST/PATH?QUERY from a site folder: the file SITE/HOST/PATH; where PATH names
-a folder, the file in it named by the query's first value (index.html with no query). Anything
-else is 404. The vendor's licence check is answered by this code, never from a file: always a
+a folder, the file in it named by the query's first value (index.html with no query), and where
+that is a folder too, the file in it named by the next value, and so on. Anything else is 404. The vendor's licence check is answered by this code, never from a file: always a
 refusal.
 
     python3 stubs/webserver.py SITE_FOLDER [PORT]      (PORT defaults to 8642, on 127.0.0.1)
@@ -21,9 +21,9 @@ class Handler(BaseHTTPRequestHandler):
             # registered;backup check;known: never registered, whatever jqm and reg say
             return self.answer(200, b'False;False;False')
         path = os.path.join(self.server.site, url.netloc, unquote(url.path).lstrip('/'))
-        if os.path.isdir(path):
-            query = parse_qsl(url.query, keep_blank_values=True)
-            path = os.path.join(path, query[0][1] if query else 'index.html')
+        values = [value for _, value in parse_qsl(url.query, keep_blank_values=True)] or ['index.html']
+        while os.path.isdir(path) and values:
+            path = os.path.join(path, values.pop(0))
         if not os.path.isfile(path):
             return self.answer(404, b'Not Found')
         with open(path, 'rb') as f:

@@ -241,24 +241,35 @@ namespace 淘宝店铺宝贝复制助理
         {
             add_tsb_运行栏状态("正在获取商品......");
             int pn = 0;
-            pn++;
-            url = zh_pageNumurl(pn.ToString(), url);
-            gethml.url = url;
-            gethml.CodeBase_type = "gb2312";
-            string ret = gethml.Geturlxml();
-
-            string[] items = QQWinFarm.HttpHelper.getmatch(ret,
-            "<dt class=\"photo\">",
-            "</dt>");
-
-            add_tsb_运行栏状态("获取商品完成,共有:" + items.Length + "个");
-            for (int i = 0; i < items.Length; i++)
+            int added;
+            // Page after page, until one lists no item that is not listed yet.
+            do
             {
-                string mproduct_url = QQWinFarm.HttpHelper.getmatchstr(items[i], "a href=\"", "\"");
-                string s_商品名称 = QQWinFarm.HttpHelper.getmatchstr(items[i], "img alt=\"", "\"");
+                pn++;
+                url = zh_pageNumurl(pn.ToString(), url);
+                gethml.url = url;
+                gethml.CodeBase_type = "gb2312";
+                string ret = gethml.Geturlxml();
 
-                add_添加一个商品地址(s_商品名称, mproduct_url);
-            }
+                string[] items = QQWinFarm.HttpHelper.getmatch(ret,
+                "<dt class=\"photo\">",
+                "</dt>");
+
+                added = 0;
+                for (int i = 0; i < items.Length; i++)
+                {
+                    string mproduct_url = QQWinFarm.HttpHelper.getmatchstr(items[i], "a href=\"", "\"");
+                    string s_商品名称 = QQWinFarm.HttpHelper.getmatchstr(items[i], "img alt=\"", "\"");
+
+                    if (listView商品.Items.Cast<ListViewItem>().Any(item => item.SubItems[2].Text == mproduct_url))
+                    {
+                        continue;
+                    }
+                    add_添加一个商品地址(s_商品名称, mproduct_url);
+                    added++;
+                }
+            } while (added > 0);
+            add_tsb_运行栏状态("获取商品完成,共有:" + listView商品.Items.Count + "个");
         }
 
         /// <summary>
@@ -267,7 +278,7 @@ namespace 淘宝店铺宝贝复制助理
         private string zh_pageNumurl(string pn, string url)
         {
             string new_pn = "&pageNum=" + pn;
-            string old_pn = QQWinFarm.HttpHelper.getmatchstr(url, "&pageNum=", "#");
+            string old_pn = QQWinFarm.HttpHelper.getmatchstr(url, "&pageNum=", "#|&|$");
 
             if (old_pn == "")
             {
