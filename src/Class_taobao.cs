@@ -25,6 +25,8 @@ using 淘宝店铺宝贝复制助理;
             {
                 Yanshi yanshi = new Yanshi();
                 Refer = "";
+                // A request that is aborted leaves no answer, not the previous one.
+                html = "";
                 Thread thread_post = new Thread(new ThreadStart(POSTHtml));
                 thread_post.SetApartmentState(ApartmentState.STA);
                 thread_post.Start();
@@ -203,8 +205,8 @@ public class Class_taobao
             {
                 int ll = oldfilepathname.LastIndexOf("\\");
                 string filename = oldfilepathname.Substring(ll);
+                File.Copy(oldfilepathname, newpathname + filename);
                 newpathname = newpathname + filename;
-                File.Copy(oldfilepathname, newpathname);
             }
             catch
             { }
@@ -291,9 +293,8 @@ public class Class_taobao
 
                         string imgurl = "http://" + thumblist[i] + "_310x310.jpg";
                         string imgname = jqm_zc.getMD5(DateTime.Now.ToString("yyyyMMddHHmmssfff") + i.ToString(), 32);
-                        newimgtype_新图片 += imgname + ":0:" + i + ":|;";
-
                         c.DownloadFile(imgurl, apppath + imgname + ".tbi");
+                        newimgtype_新图片 += imgname + ":0:" + i + ":|;";
                         if (i == 0)
                         {
                             imgbaby_宝贝图片 = apppath + imgname + ".tbi";
@@ -534,8 +535,8 @@ public class Class_taobao
             {
                 string sku = "";
                 string price = QQWinFarm.HttpHelper.getmatchstr(cs[i], "\"price\" : \"", "\"");
-                int ll = cs[i].IndexOf("\"stock\" :") + 9;
-                string stock = cs[i].Substring(ll);
+                int ll = cs[i].IndexOf("\"stock\" :");
+                string stock = ll < 0 ? "" : cs[i].Substring(ll + 9);
                 stock = stock.Replace("\"", "");
                 stock = stock.Replace("\r\n", "");
                 stock = stock.Replace("\t", "");

@@ -111,6 +111,10 @@ namespace 淘宝店铺宝贝复制助理
             string html = gethml.html;
 
             int x = html.IndexOf("prop_value\":[");
+            if (x < 0)
+            {
+                return;
+            }
             html = html.Substring(x);
 
             string[] xxzzde = QQWinFarm.HttpHelper.getmatch(html, "{", "}");
@@ -225,6 +229,7 @@ namespace 淘宝店铺宝贝复制助理
         //导出宝贝到EXECL
         public void 导出宝贝()
         {
+            Stream myStream = null;
             try
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -251,7 +256,6 @@ namespace 淘宝店铺宝贝复制助理
                 int iii = saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                 int index = saveFileDialog.FileName.IndexOf(".", iii);
                 string navi = saveFileDialog.FileName.Substring(0, index);
-                Stream myStream;
 
                 myStream = saveFileDialog.OpenFile();
 
@@ -313,8 +317,10 @@ namespace 淘宝店铺宝贝复制助理
                             //移动宝贝图到导出的文件夹
                             if (cname == "宝贝图片")
                             {
-                                // After the move, the 宝贝图片 cell is replaced by the folder returned
-                                // through 文件夹.
+                                // After the move, the 宝贝图片 cell is replaced by the picture's path
+                                // in the export folder, returned through 文件夹, which starts from
+                                // that folder on every row.
+                                文件夹 = navi;
                                 this.class_taobao.yidong_移动宝贝图片到导出文件夹(value.ToString(), ref 文件夹);
                                 value = 文件夹;
                             }
@@ -351,6 +357,10 @@ namespace 淘宝店铺宝贝复制助理
             }
             catch (Exception ex)
             {
+                if (myStream != null)
+                {
+                    myStream.Close();
+                }
                 MessageBox.Show("导出商品:" + ex.Message);
                 return;
             }
