@@ -3,8 +3,8 @@
 site), which are not reachable here. The program uses it as its HTTP proxy (http_proxy) and it
 answers GET http://HOST/PATH?QUERY from a site folder: the file SITE/HOST/PATH; where PATH names
 a folder, the file in it named by the query's first value (index.html with no query), and where
-that is a folder too, the file in it named by the next value, and so on. Anything else is 404. The vendor's licence check is answered by this code, never from a file: always a
-refusal.
+that is a folder too, the file in it named by the next value, and so on. Anything else is 404.
+The vendor's licence check is answered by this code, never from a file: always a refusal.
 
     python3 stubs/webserver.py SITE_FOLDER [PORT]      (PORT defaults to 8642, on 127.0.0.1)
 """
