@@ -125,6 +125,7 @@ public class StoreTests
         {
             Assert.Equal("http://a/search.htm?search=y&pageNum=1", UI.Call(store, "zh_pageNumurl", "1", "http://a/search.htm?search=y"));
             Assert.Equal("http://a/search.htm?search=y&pageNum=1#list", UI.Call(store, "zh_pageNumurl", "1", "http://a/search.htm?search=y&pageNum=3#list"));
+            Assert.Equal("http://a/search.htm?search=y&pageNum=2#list", UI.Call(store, "zh_pageNumurl", "2", "http://a/search.htm?search=y#list"));
 
             SavedStore();
             Assert.True((bool)UI.Call(store, "bp_店铺名称是否存在", shop));

@@ -282,7 +282,9 @@ namespace 淘宝店铺宝贝复制助理
 
             if (old_pn == "")
             {
-                url = url + new_pn;
+                // The page number goes before a '#' fragment, which is not sent.
+                int ll = url.IndexOf('#');
+                url = ll < 0 ? url + new_pn : url.Insert(ll, new_pn);
             }
             else
             {
