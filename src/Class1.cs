@@ -21,7 +21,7 @@ public class datasql
         {
             dt = db.ExecuteDataTable(query);
         }
-        catch (Exception e)
+        catch
         {
             db.Dispose();
             throw;

@@ -87,7 +87,7 @@ using 淘宝店铺宝贝复制助理;
                     myReq.Accept = "*/*";
                     myReq.UserAgent = "(compatible; MSIE 7.0; Windows NT 5.2; .NET CLR 1.1.4322; .NET CLR 2.0.50727; .NET CLR 3.0.4506.2152; .NET CLR 3.5.30729; InfoPath.2)";
                     myReq.Method = isPost ? "POST" : "GET";
-                    myReq.ContentLength = (long)bytes.Length;
+                    myReq.ContentLength = bytes.Length;
                     myReq.Timeout = 40000;
                     myReq.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.Default.GetBytes(Authorization)));
                     Stream newStream = myReq.GetRequestStream();
@@ -579,8 +579,7 @@ public class Class_taobao
                 bool isre = false;
 
 
-                int l55 = pname.IndexOf("价格");
-                if (l55 >= 0)
+                if (pname.IndexOf("价格") >= 0)
                 {
                     vname = vname.Replace("元-", "-");
                 }
@@ -657,14 +656,12 @@ public class Class_taobao
                 int status = 0;
                 string pid = "";
                 string vid = "";
-                string vname = "";
                 string prop_name = "";
                 string name = "";
                 string name_alias = "";
                 gethml.url = "http://dev.open.taobao.com/api_tool/props/ajaxProps.php?cid=" + cid + "&action=props&restBool=false";
                 gethml.CodeBase_type = "utf-8";
                 string str1 = gethml.Geturlxml();
-                int ii = str1.IndexOf("\"item_props\":");
                 int i = str1.IndexOf("prop_value\":[");
                 string txt = str1.Substring(0, i);
                 string[] str_cs_item_props = QQWinFarm.HttpHelper.getmatch(txt, "{", "}");
@@ -686,7 +683,7 @@ public class Class_taobao
                     parent_vid = QQWinFarm.HttpHelper.getmatchstr(str_cs, "parent_vid\":", ",");
                     name = QQWinFarm.HttpHelper.getmatchstr(str_cs, "name\":\"", "\"").Replace("\\", "");
                     pid = QQWinFarm.HttpHelper.getmatchstr(str_cs, "\"pid\":", ",");
-                    bool isre = datasql.add_ppattr(cid, pid, name, is_color_prop, is_enum_prop, is_input_prop, is_item_prop, is_key_prop, is_sale_prop, multi, must, parent_pid, parent_vid, status);
+                    datasql.add_ppattr(cid, pid, name, is_color_prop, is_enum_prop, is_input_prop, is_item_prop, is_key_prop, is_sale_prop, multi, must, parent_pid, parent_vid, status);
 
                     淘宝店铺宝贝复制助理.淘宝店铺宝贝复制助理.frm_runlog.add_lb_发送过程("获取新商品分类【" + cidname + "】-" + name);
                 }
@@ -707,7 +704,7 @@ public class Class_taobao
                     {
                         name = "复检后再付款";
                     }
-                    bool isre = datasql.add_大分类(cid, pid, vid, prop_name, "|" + name + "|" + name_alias + "|");
+                    datasql.add_大分类(cid, pid, vid, prop_name, "|" + name + "|" + name_alias + "|");
 
                     淘宝店铺宝贝复制助理.淘宝店铺宝贝复制助理.frm_runlog.add_lb_发送过程("获取新商品分类【" + cidname + "】-" + name);
                 }

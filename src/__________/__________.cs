@@ -131,7 +131,7 @@ namespace 淘宝店铺宝贝复制助理
                 prop_name = QQWinFarm.HttpHelper.getmatchstr(strrr, "prop_name\":\"", "\"").Replace("\\/", "/");
                 name = QQWinFarm.HttpHelper.getmatchstr(strrr, "name\":\"", "\"");
 
-                bool bl = datasql.add_大分类(cid, pid, vid, prop_name, name);
+                datasql.add_大分类(cid, pid, vid, prop_name, name);
 
             }
 

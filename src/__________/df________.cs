@@ -390,7 +390,6 @@ namespace 淘宝店铺宝贝复制助理
                 return;
             }
             bool boo_是否选择要复制的宝贝 = false;
-            int num = 0;
             string s_选择的名单列表 = "";
 
             for (int i = 0; i < listView商品.Items.Count; i++)
