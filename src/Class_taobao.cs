@@ -384,8 +384,8 @@ public class Class_taobao
 
             gethml.url = "http://ajax.tbcdn.cn/json/ifq.htm?id=" + id + "&sid=" + sid + "&p=1&al=false&ap=0&ss=0&free=1&q=1&ex=0&exs=0&shid=&at=b&ct=1&callback=DT.mods.SKU.GetItemInfo.fire";
             gethml.CodeBase_type = "gb2312";
-            string aaa = gethml.Geturlxml();
-            str_省市 = QQWinFarm.HttpHelper.getmatchstr(aaa, "location:'", "'");
+            string ret = gethml.Geturlxml();
+            str_省市 = QQWinFarm.HttpHelper.getmatchstr(ret, "location:'", "'");
         }
 
         /// <summary>
@@ -394,10 +394,10 @@ public class Class_taobao
         /// <returns></returns>
         public string get_宝贝属性代码(string html, string cid, ref string str_用户输入ID串, ref string str_用户输入名值对, ref string str_销售属性别名)
         {
-            string aaa = QQWinFarm.HttpHelper.getmatchstr(html, "<ul class=\"attributes-list\">", "</ul>");
+            string html_宝贝属性 = QQWinFarm.HttpHelper.getmatchstr(html, "<ul class=\"attributes-list\">", "</ul>");
             string r = "";
             string cstemp = "";
-            string[] tmp = QQWinFarm.HttpHelper.getmatch(aaa, "<li title=", "/li>");
+            string[] tmp = QQWinFarm.HttpHelper.getmatch(html_宝贝属性, "<li title=", "/li>");
             for (int i = 0; i < tmp.Length; i++)
             {
                 string pname = QQWinFarm.HttpHelper.getmatchstr(tmp[i], "\">", ":");
@@ -469,8 +469,8 @@ public class Class_taobao
             string r = "";
             try
             {
-                string aaa = QQWinFarm.HttpHelper.getmatchstr(html, "<ul data-property=\"颜色分类\"", "</ul>");
-                string[] tmp = QQWinFarm.HttpHelper.getmatch(aaa, "<li data-value=\"", "\"");
+                string html_颜色分类 = QQWinFarm.HttpHelper.getmatchstr(html, "<ul data-property=\"颜色分类\"", "</ul>");
+                string[] tmp = QQWinFarm.HttpHelper.getmatch(html_颜色分类, "<li data-value=\"", "\"");
                 for (int i = 0; i < tmp.Length; i++)
                 {
                     r = r + tmp[i] + ";";
@@ -496,11 +496,11 @@ public class Class_taobao
                 {
                     continue;
                 }
-                string xxx = p[i];
+                string str_单个属性代码 = p[i];
 
-                string atitle = QQWinFarm.HttpHelper.getmatchstr(html, xxx + "\" title=\"", "\"");
+                string atitle = QQWinFarm.HttpHelper.getmatchstr(html, str_单个属性代码 + "\" title=\"", "\"");
 
-                r = r + xxx + ":" + atitle + ";";
+                r = r + str_单个属性代码 + ":" + atitle + ";";
             }
             return r;
         }
@@ -514,8 +514,8 @@ public class Class_taobao
             string r = "";
             try
             {
-                string aaa = QQWinFarm.HttpHelper.getmatchstr(html, "<ul data-property=\"套餐\"", "</ul>");
-                string[] tmp = QQWinFarm.HttpHelper.getmatch(aaa, "<li data-value=\"", "\"");
+                string html_套餐 = QQWinFarm.HttpHelper.getmatchstr(html, "<ul data-property=\"套餐\"", "</ul>");
+                string[] tmp = QQWinFarm.HttpHelper.getmatch(html_套餐, "<li data-value=\"", "\"");
                 for (int i = 0; i < tmp.Length; i++)
                 {
                     r = r + tmp[i] + ";";

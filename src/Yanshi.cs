@@ -45,12 +45,12 @@ public class Yanshi
 
     public static void MyDoEvents(float t)
     {
-        double num = 0;
+        double currenttime = 0;
         Msg lpMsg = new Msg();
         // Seconds counted in UTC ticks, so midnight does not wrap them.
-        num = TimeSpan.FromTicks(System.DateTime.UtcNow.Ticks).TotalSeconds;
+        currenttime = TimeSpan.FromTicks(System.DateTime.UtcNow.Ticks).TotalSeconds;
         // PeekMessage (1 = PM_REMOVE) does not wait for a message, so the time is checked on every pass.
-        while (num + t > TimeSpan.FromTicks(System.DateTime.UtcNow.Ticks).TotalSeconds)
+        while (currenttime + t > TimeSpan.FromTicks(System.DateTime.UtcNow.Ticks).TotalSeconds)
         {
             if (!PeekMessage(ref lpMsg, 0, 0, 0, 1))
             {

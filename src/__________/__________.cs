@@ -117,19 +117,19 @@ namespace 淘宝店铺宝贝复制助理
             }
             html = html.Substring(x);
 
-            string[] xxzzde = QQWinFarm.HttpHelper.getmatch(html, "{", "}");
+            string[] brands = QQWinFarm.HttpHelper.getmatch(html, "{", "}");
 
-            for (int xx = 0; xx < xxzzde.Length; xx++)
+            for (int cs = 0; cs < brands.Length; cs++)
             {
                 // A ',' is appended so the last field of each {...} item also has an end marker.
                 // For example, "cid":1,"vid":5 gives "vid" = "5".
-                string strrr = xxzzde[xx] + ",";
-                cid = QQWinFarm.HttpHelper.getmatchstr(strrr, "cid\":", ",");
-                pid = QQWinFarm.HttpHelper.getmatchstr(strrr, "pid\":", ",");
-                vid = QQWinFarm.HttpHelper.getmatchstr(strrr, "vid\":", ",");
+                string str_cs = brands[cs] + ",";
+                cid = QQWinFarm.HttpHelper.getmatchstr(str_cs, "cid\":", ",");
+                pid = QQWinFarm.HttpHelper.getmatchstr(str_cs, "pid\":", ",");
+                vid = QQWinFarm.HttpHelper.getmatchstr(str_cs, "vid\":", ",");
                 // Escaped slashes "\/" in the JSON are turned back into "/".
-                prop_name = QQWinFarm.HttpHelper.getmatchstr(strrr, "prop_name\":\"", "\"").Replace("\\/", "/");
-                name = QQWinFarm.HttpHelper.getmatchstr(strrr, "name\":\"", "\"");
+                prop_name = QQWinFarm.HttpHelper.getmatchstr(str_cs, "prop_name\":\"", "\"").Replace("\\/", "/");
+                name = QQWinFarm.HttpHelper.getmatchstr(str_cs, "name\":\"", "\"");
 
                 datasql.add_大分类(cid, pid, vid, prop_name, name);
 
@@ -253,8 +253,8 @@ namespace 淘宝店铺宝贝复制助理
                 // path separator so dots in folder names are ignored. For example, "D:\a.b\goods.csv"
                 // gives "D:\a.b\goods". The image and description files are moved relative to this
                 // base.
-                int iii = saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
-                int index = saveFileDialog.FileName.IndexOf(".", iii);
+                int ll = saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
+                int index = saveFileDialog.FileName.IndexOf(".", ll);
                 string navi = saveFileDialog.FileName.Substring(0, index);
 
                 myStream = saveFileDialog.OpenFile();
