@@ -80,14 +80,14 @@ public class datasql
     {
         bool a = false;
         // The bool values are written into the SQL as the text True or False.
-        string query = "insert into ppattr(cid,pid,name ,is_color_prop ,is_enum_prop ,is_input_prop,is_item_prop ,is_key_prop,is_sale_prop,multi,must,parent_pid ,parent_vid ,flag) values('" + sql_str(cid) + "','" + sql_str(pid) + "','" + sql_str(name) + "'," + zh_int(is_color_prop) + "," + zh_int(is_enum_prop) + "," + zh_int(is_input_prop) + "," + zh_int(is_item_prop) + "," + zh_int(is_key_prop) + "," + zh_int(is_sale_prop) + "," + zh_int(multi) + "," + zh_int(must) + ",'" + sql_str(parent_pid) + "','" + sql_str(parent_vid) + "'," + flag + ")";
+        string query = "insert into ppattr(cid,pid,name ,is_color_prop ,is_enum_prop ,is_input_prop,is_item_prop ,is_key_prop,is_sale_prop,multi,must,parent_pid ,parent_vid ,flag) values('" + sql_str(cid) + "','" + sql_str(pid) + "','" + sql_str(name) + "'," + zh_bool(is_color_prop) + "," + zh_bool(is_enum_prop) + "," + zh_bool(is_input_prop) + "," + zh_bool(is_item_prop) + "," + zh_bool(is_key_prop) + "," + zh_bool(is_sale_prop) + "," + zh_bool(multi) + "," + zh_bool(must) + ",'" + sql_str(parent_pid) + "','" + sql_str(parent_vid) + "'," + flag + ")";
         a = update_data(query);
         return a;
     }
     /// <summary>
     /// Only "true", in any letter case, maps to true. A null throws.
     /// </summary>
-    public static bool zh_int(string str)
+    public static bool zh_bool(string str)
     {
         str = str.ToLower();
         if (str == "true")
